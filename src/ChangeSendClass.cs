@@ -1,0 +1,226 @@
+using System;
+using System.Collections;
+using DotNetSkin;
+using System.Windows.Forms;
+
+namespace melnonex
+{
+    class ChangeSendClass
+    {
+        /// <summary>
+        /// Sends Content to every checked account and returns one summary line for the user.
+        /// CheckedSitename and CheckedUsername are parallel lists: entry i of each names the same
+        /// account, so the username list must have at least as many items as the site list.
+        /// </summary>
+        public string ChangeSend(PictureBox picbox, OpenFileDialog openfile, ArrayList CheckedSitename, ArrayList CheckedUsername, string Content)
+        {
+            // Collects one failure phrase per site that returned false; staying empty means every
+            // send that was attempted succeeded.
+            string sss = "";//临时变量字符串
+            //不带图片
+            if (picbox.ImageLocation == null)
+            {
+               
+                String sitename;//临时变量SubString
+                String username;//临时变量SubString2
+                int sites = CheckedSitename.Count;//临时变量用来当做循环count数
+                string[] sendinfo = new string[2];//把返回的值放到数组中。
+                SendMessage mysendredirect = new SendMessage();//发送微博类
+                for (int i = 0; i < sites; i++)//循环发送微博
+                {
+                    sitename = CheckedSitename[i].ToString();
+                    username = CheckedUsername[i].ToString();
+                    //调用发送信息外部类发送微博
+                    sendinfo = mysendredirect.Sendinfo(sitename, username);
+
+                    // Site names are matched exactly against these display strings; a name that
+                    // matches no case falls to default, sends nothing and adds no failure, so it
+                    // still counts as a success.
+                    switch (sitename)
+                    {
+                        case "新浪微博":
+                            {
+                                bool sinadidyougege = mysendredirect.SinaSendMessage(Content, sendinfo[0], sendinfo[1]);
+
+                                if (sinadidyougege != true)
+                                {
+                                    sss = sss + "新浪微博发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "搜狐微博":
+                            {
+                                bool sohudidyougege = mysendredirect.SohuSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (sohudidyougege != true)
+                                {
+                                    sss = sss + "搜狐微博发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "嘀咕网":
+                            {
+                                bool didudidyougege = mysendredirect.DiguSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (didudidyougege != true)
+                                {
+                                    sss = sss + "嘀咕网发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "Follow5":
+                            {
+                                bool followdidyougege = mysendredirect.FollowSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (followdidyougege != true)
+                                {
+                                    sss = sss + "Follow5发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "做啥网":
+                            {
+                                bool zuosadidyougege = mysendredirect.ZuosaSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (zuosadidyougege != true)
+                                {
+                                    sss = sss + "做啥网发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "中金在线":
+                            {
+                                bool cnfoldidyougege = mysendredirect.CnfolSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (cnfoldidyougege != true)
+                                {
+                                    sss = sss + "中金在线发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "9911":
+                            {
+                                bool jjyydidyougege = mysendredirect.JjyySendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (jjyydidyougege != true)
+                                {
+                                    sss = sss + "9911发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "人间网":
+                            {
+                                bool renjiandidyougege = mysendredirect.RenjianSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (renjiandidyougege != true)
+                                {
+                                    sss = sss + "人间网发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "雷猴网":
+                            {
+                                bool leihoudidyougege = mysendredirect.LeiHouSendMessage(Content, sendinfo[0], sendinfo[1]);
+                                if (leihoudidyougege != true)
+                                {
+                                    sss = sss + "雷猴网发送失败！";
+
+                                }
+                                break;
+                            }
+
+                        // Unknown site names are skipped silently.
+                        default:
+                            {
+                                break;
+                            }
+
+
+                    }
+
+
+
+                }
+                // With no failures the result is the plain success text; otherwise the failure
+                // phrases run together, followed by the note that the rest succeeded. For example,
+                // if Sina and 9911 fail: "新浪微博发送失败！9911发送失败！其余微博发送成功！".
+                if (sss == "")
+                {
+                    return "发送成功！";
+                }
+                else
+                {
+                    return sss + "其余微博发送成功！";
+                }
+            }
+            //带图片
+            else
+            {
+                String sitename;//临时变量SubString
+                String username;//临时变量SubString2
+                int sites = CheckedSitename.Count;//临时变量用来当做循环count数
+                string[] sendinfo = new string[2];//把返回的值放到数组中。
+                // Picture path: each send passes openfile.FileName, so the dialog must still hold
+                // the chosen file when this runs.
+                SendPicMessage mysendredirect = new SendPicMessage();//发送带图片的微博类对象
+
+                for (int i = 0; i < sites; i++)//循环发送微博
+                {
+                    sitename = CheckedSitename[i].ToString();
+                    username = CheckedUsername[i].ToString();
+                    //调用发送信息外部类发送微博
+                    sendinfo = mysendredirect.SendPic(sitename, username);
+                    // Only these two sites accept a picture; any other checked site is skipped
+                    // without being sent and without being reported as failed.
+                    switch (sitename)
+                    {
+                        case "新浪微博":
+                            {
+                                bool sinadidyougege = mysendredirect.SinaSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]);
+
+                                if (sinadidyougege != true)
+                                {
+                                    sss = sss + "新浪微博发送失败！";
+
+                                }
+                                break;
+                            }
+                        case "搜狐微博":
+                            {
+                                bool sohudidyougege = mysendredirect.SohuSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]);
+                                if (sohudidyougege != true)
+                                {
+                                    sss = sss + "搜狐微博发送失败！";
+
+                                }
+                                break;
+                            }
+                        // Text-only sites land here when a picture is attached and receive
+                        // nothing.
+                        default:
+                            {
+                                break;
+                            }
+
+
+                    }
+
+
+                }
+                // An empty list of checked sites also gives the plain success text, since nothing
+                // could fail.
+                if (sss == "")
+                {
+                    return "发送成功！";
+                }
+                else
+                {
+                    return sss + "其余微博发送成功！";
+                }
+            }
+           
+        }
+        
+    }
+}
