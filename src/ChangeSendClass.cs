@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DotNetSkin;
 using System.Windows.Forms;
 
 namespace melnonex
@@ -25,13 +24,13 @@ namespace melnonex
                 String username;//临时变量SubString2
                 int sites = CheckedSitename.Count;//临时变量用来当做循环count数
                 string[] sendinfo = new string[2];//把返回的值放到数组中。
-                SendMessage mysendredirect = new SendMessage();//发送微博类
+                SendMessageClass mysendredirect = new SendMessageClass();//发送微博类
                 for (int i = 0; i < sites; i++)//循环发送微博
                 {
                     sitename = CheckedSitename[i].ToString();
                     username = CheckedUsername[i].ToString();
                     //调用发送信息外部类发送微博
-                    sendinfo = mysendredirect.Sendinfo(sitename, username);
+                    sendinfo = new XmlRW().ReadXml(AppDomain.CurrentDomain.BaseDirectory + "/TuserInfo.xml", sitename, username);
 
                     // Site names are matched exactly against these display strings; a name that
                     // matches no case falls to default, sends nothing and adds no failure, so it
@@ -163,14 +162,14 @@ namespace melnonex
                 string[] sendinfo = new string[2];//把返回的值放到数组中。
                 // Picture path: each send passes openfile.FileName, so the dialog must still hold
                 // the chosen file when this runs.
-                SendPicMessage mysendredirect = new SendPicMessage();//发送带图片的微博类对象
+                SendMessageClass mysendredirect = new SendMessageClass();//发送带图片的微博类对象
 
                 for (int i = 0; i < sites; i++)//循环发送微博
                 {
                     sitename = CheckedSitename[i].ToString();
                     username = CheckedUsername[i].ToString();
                     //调用发送信息外部类发送微博
-                    sendinfo = mysendredirect.SendPic(sitename, username);
+                    sendinfo = new XmlRW().ReadXml(AppDomain.CurrentDomain.BaseDirectory + "/TuserInfo.xml", sitename, username);
                     // Only these two sites accept a picture; any other checked site is skipped
                     // without being sent and without being reported as failed.
                     switch (sitename)

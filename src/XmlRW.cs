@@ -463,7 +463,7 @@ namespace melnonex
 				doc.AppendChild(node);
 
 				//创建根节点   
-				XmlElement root = doc.CreateElement("", "UserNameInfo", "");
+				XmlElement root = doc.CreateElement("", "UserInfo", "");
 				doc.AppendChild(root);
  
 				//创建文件地址
