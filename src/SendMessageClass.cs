@@ -668,26 +668,32 @@ namespace melnonex
                 byte[] stat = Encoding.UTF8.GetBytes(fileFormdataTemplate);
 
                 byte[] footer = Encoding.UTF8.GetBytes("\r\n-----------------------------7da1383ae0206--\r\n");
-                FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read);
-                long length = stat.Length + fileStream.Length + footer.Length;
-                httpWebReq.ContentLength = length;
+                using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read))
+                {
+                    long length = stat.Length + fileStream.Length + footer.Length;
+                    httpWebReq.ContentLength = length;
 
-                Stream requestStream = httpWebReq.GetRequestStream();
-                requestStream.Write(stat, 0, stat.Length);
+                    using (Stream requestStream = httpWebReq.GetRequestStream())
+                    {
+                        requestStream.Write(stat, 0, stat.Length);
 
-                byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                        byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
 
-                int bytesRead = 0;
-                while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
-                    requestStream.Write(buffer, 0, bytesRead);
+                        int bytesRead = 0;
+                        while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
+                            requestStream.Write(buffer, 0, bytesRead);
 
-                // Write footer 
-                requestStream.Write(footer, 0, footer.Length);
+                        // Write footer 
+                        requestStream.Write(footer, 0, footer.Length);
+                    }
+                }
 
-                WebResponse pathReturned = httpWebReq.GetResponse();
-                Stream stream2 = pathReturned.GetResponseStream();
-                StreamReader reader2 = new StreamReader(stream2);
-                reader2.ReadToEnd();
+                using (WebResponse pathReturned = httpWebReq.GetResponse())
+                {
+                    Stream stream2 = pathReturned.GetResponseStream();
+                    StreamReader reader2 = new StreamReader(stream2);
+                    reader2.ReadToEnd();
+                }
                 return true;
             }
             catch(Exception)
@@ -745,26 +751,32 @@ namespace melnonex
                 byte[] stat = Encoding.UTF8.GetBytes(fileFormdataTemplate);
 
                 byte[] footer = Encoding.UTF8.GetBytes("\r\n-----------------------------7da1383ae0206--\r\n");
-                FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read);
-                long length = stat.Length + fileStream.Length + footer.Length;
-                httpWebReq.ContentLength = length;
+                using (FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read))
+                {
+                    long length = stat.Length + fileStream.Length + footer.Length;
+                    httpWebReq.ContentLength = length;
 
-                Stream requestStream = httpWebReq.GetRequestStream();
-                requestStream.Write(stat, 0, stat.Length);
+                    using (Stream requestStream = httpWebReq.GetRequestStream())
+                    {
+                        requestStream.Write(stat, 0, stat.Length);
 
-                byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                        byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
 
-                int bytesRead = 0;
-                while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
-                    requestStream.Write(buffer, 0, bytesRead);
+                        int bytesRead = 0;
+                        while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
+                            requestStream.Write(buffer, 0, bytesRead);
 
-                // Write footer 
-                requestStream.Write(footer, 0, footer.Length);
+                        // Write footer 
+                        requestStream.Write(footer, 0, footer.Length);
+                    }
+                }
 
-                WebResponse pathReturned = httpWebReq.GetResponse();
-                Stream stream2 = pathReturned.GetResponseStream();
-                StreamReader reader2 = new StreamReader(stream2);
-                reader2.ReadToEnd();
+                using (WebResponse pathReturned = httpWebReq.GetResponse())
+                {
+                    Stream stream2 = pathReturned.GetResponseStream();
+                    StreamReader reader2 = new StreamReader(stream2);
+                    reader2.ReadToEnd();
+                }
                 return true;
             }
             catch (Exception)

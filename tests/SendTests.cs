@@ -65,6 +65,9 @@ namespace melnonex.Tests
             long size = new FileInfo(picture).Length;
             Assert.That(answer, Is.EqualTo("发送成功！"));
             Assert.That(posts, Is.EqualTo(new[] { "api.t.sina.com.cn demo '带图片 & 文字' " + size, "api.t.sohu.com demo '带图片 & 文字' " + size }));
+
+            // The picture is let go once sent: it can be opened for writing again.
+            using (new FileStream(picture, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Test]
