@@ -170,8 +170,8 @@ namespace melnonex
                     username = CheckedUsername[i].ToString();
                     //调用发送信息外部类发送微博
                     sendinfo = new XmlRW().ReadXml(AppDomain.CurrentDomain.BaseDirectory + "/TuserInfo.xml", sitename, username);
-                    // Only these two sites accept a picture; any other checked site is skipped
-                    // without being sent and without being reported as failed.
+                    // Only these two sites accept a picture; any other checked site is not sent
+                    // to and is reported as failed.
                     switch (sitename)
                     {
                         case "新浪微博":
@@ -196,9 +196,10 @@ namespace melnonex
                                 break;
                             }
                         // Text-only sites land here when a picture is attached and receive
-                        // nothing.
+                        // nothing, so they count as failed.
                         default:
                             {
+                                sss = sss + sitename + "发送失败！";
                                 break;
                             }
 

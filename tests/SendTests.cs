@@ -46,7 +46,7 @@ namespace melnonex.Tests
         }
 
         [Test]
-        public void WithAPictureOnlySinaAndSohuGetIt()
+        public void WithAPictureOnlySinaAndSohuGetItAndTheOthersAreReportedFailed()
         {
             Support.SaveAccounts(new[] { "新浪微博", "demo", "demo123" }, new[] { "搜狐微博", "demo", "demo123" }, new[] { "做啥网", "demo", "demo123" });
             string picture = Path.Combine(Support.BaseDirectory, "picture.png");
@@ -63,7 +63,7 @@ namespace melnonex.Tests
                 new ArrayList { "新浪微博", "搜狐微博", "做啥网" }, new ArrayList { "demo", "demo", "demo" }, "带图片 & 文字"));
 
             long size = new FileInfo(picture).Length;
-            Assert.That(answer, Is.EqualTo("发送成功！"));
+            Assert.That(answer, Is.EqualTo("做啥网发送失败！其余微博发送成功！"));
             Assert.That(posts, Is.EqualTo(new[] { "api.t.sina.com.cn demo '带图片 & 文字' " + size, "api.t.sohu.com demo '带图片 & 文字' " + size }));
 
             // The picture is let go once sent: it can be opened for writing again.
