@@ -15,7 +15,7 @@ namespace melnonex
         {
             // Collects one failure phrase per site that returned false; staying empty means every
             // send that was attempted succeeded.
-            string sss = "";//临时变量字符串
+            string failinfo = "";//临时变量字符串
             //不带图片
             if (picbox.ImageLocation == null)
             {
@@ -24,7 +24,7 @@ namespace melnonex
                 String username;//临时变量SubString2
                 int sites = CheckedSitename.Count;//临时变量用来当做循环count数
                 string[] sendinfo = new string[2];//把返回的值放到数组中。
-                SendMessageClass mysendredirect = new SendMessageClass();//发送微博类
+                SendMessageClass mysender = new SendMessageClass();//发送微博类
                 for (int i = 0; i < sites; i++)//循环发送微博
                 {
                     sitename = CheckedSitename[i].ToString();
@@ -39,91 +39,81 @@ namespace melnonex
                     {
                         case "新浪微博":
                             {
-                                bool sinadidyougege = mysendredirect.SinaSendMessage(Content, sendinfo[0], sendinfo[1]);
-
-                                if (sinadidyougege != true)
+                                if (!mysender.SinaSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "新浪微博发送失败！";
+                                    failinfo = failinfo + "新浪微博发送失败！";
 
                                 }
                                 break;
                             }
                         case "搜狐微博":
                             {
-                                bool sohudidyougege = mysendredirect.SohuSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (sohudidyougege != true)
+                                if (!mysender.SohuSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "搜狐微博发送失败！";
+                                    failinfo = failinfo + "搜狐微博发送失败！";
 
                                 }
                                 break;
                             }
                         case "嘀咕网":
                             {
-                                bool didudidyougege = mysendredirect.DiguSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (didudidyougege != true)
+                                if (!mysender.DiguSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "嘀咕网发送失败！";
+                                    failinfo = failinfo + "嘀咕网发送失败！";
 
                                 }
                                 break;
                             }
                         case "Follow5":
                             {
-                                bool followdidyougege = mysendredirect.FollowSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (followdidyougege != true)
+                                if (!mysender.FollowSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "Follow5发送失败！";
+                                    failinfo = failinfo + "Follow5发送失败！";
 
                                 }
                                 break;
                             }
                         case "做啥网":
                             {
-                                bool zuosadidyougege = mysendredirect.ZuosaSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (zuosadidyougege != true)
+                                if (!mysender.ZuosaSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "做啥网发送失败！";
+                                    failinfo = failinfo + "做啥网发送失败！";
 
                                 }
                                 break;
                             }
                         case "中金在线":
                             {
-                                bool cnfoldidyougege = mysendredirect.CnfolSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (cnfoldidyougege != true)
+                                if (!mysender.CnfolSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "中金在线发送失败！";
+                                    failinfo = failinfo + "中金在线发送失败！";
 
                                 }
                                 break;
                             }
                         case "9911":
                             {
-                                bool jjyydidyougege = mysendredirect.JjyySendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (jjyydidyougege != true)
+                                if (!mysender.JjyySendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "9911发送失败！";
+                                    failinfo = failinfo + "9911发送失败！";
 
                                 }
                                 break;
                             }
                         case "人间网":
                             {
-                                bool renjiandidyougege = mysendredirect.RenjianSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (renjiandidyougege != true)
+                                if (!mysender.RenjianSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "人间网发送失败！";
+                                    failinfo = failinfo + "人间网发送失败！";
 
                                 }
                                 break;
                             }
                         case "雷猴网":
                             {
-                                bool leihoudidyougege = mysendredirect.LeiHouSendMessage(Content, sendinfo[0], sendinfo[1]);
-                                if (leihoudidyougege != true)
+                                if (!mysender.LeiHouSendMessage(Content, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "雷猴网发送失败！";
+                                    failinfo = failinfo + "雷猴网发送失败！";
 
                                 }
                                 break;
@@ -144,13 +134,13 @@ namespace melnonex
                 // With no failures the result is the plain success text; otherwise the failure
                 // phrases run together, followed by the note that the rest succeeded. For example,
                 // if Sina and 9911 fail: "新浪微博发送失败！9911发送失败！其余微博发送成功！".
-                if (sss == "")
+                if (failinfo == "")
                 {
                     return "发送成功！";
                 }
                 else
                 {
-                    return sss + "其余微博发送成功！";
+                    return failinfo + "其余微博发送成功！";
                 }
             }
             //带图片
@@ -162,7 +152,7 @@ namespace melnonex
                 string[] sendinfo = new string[2];//把返回的值放到数组中。
                 // Picture path: each send passes openfile.FileName, so the dialog must still hold
                 // the chosen file when this runs.
-                SendMessageClass mysendredirect = new SendMessageClass();//发送带图片的微博类对象
+                SendMessageClass mysender = new SendMessageClass();//发送带图片的微博类对象
 
                 for (int i = 0; i < sites; i++)//循环发送微博
                 {
@@ -176,21 +166,18 @@ namespace melnonex
                     {
                         case "新浪微博":
                             {
-                                bool sinadidyougege = mysendredirect.SinaSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]);
-
-                                if (sinadidyougege != true)
+                                if (!mysender.SinaSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "新浪微博发送失败！";
+                                    failinfo = failinfo + "新浪微博发送失败！";
 
                                 }
                                 break;
                             }
                         case "搜狐微博":
                             {
-                                bool sohudidyougege = mysendredirect.SohuSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]);
-                                if (sohudidyougege != true)
+                                if (!mysender.SohuSendPicMessage(Content, openfile.FileName, sendinfo[0], sendinfo[1]))
                                 {
-                                    sss = sss + "搜狐微博发送失败！";
+                                    failinfo = failinfo + "搜狐微博发送失败！";
 
                                 }
                                 break;
@@ -199,7 +186,7 @@ namespace melnonex
                         // nothing, so they count as failed.
                         default:
                             {
-                                sss = sss + sitename + "发送失败！";
+                                failinfo = failinfo + sitename + "发送失败！";
                                 break;
                             }
 
@@ -210,13 +197,13 @@ namespace melnonex
                 }
                 // An empty list of checked sites also gives the plain success text, since nothing
                 // could fail.
-                if (sss == "")
+                if (failinfo == "")
                 {
                     return "发送成功！";
                 }
                 else
                 {
-                    return sss + "其余微博发送成功！";
+                    return failinfo + "其余微博发送成功！";
                 }
             }
            
