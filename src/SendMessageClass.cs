@@ -141,8 +141,7 @@ namespace melnonex
             {
                 string sqlstr = "select * from AccountTable Where AccountName='" + EscapeSql(AccountName) + "' and SiteName='" + EscapeSql(SiteName) + "'";
                 DataConnection SqlOperation = new DataConnection();
-                System.Data.DataSet ds = new System.Data.DataSet();
-                ds = SqlOperation.ReadDaSet(sqlstr);
+                System.Data.DataSet ds = SqlOperation.ReadDaSet(sqlstr);
                 if (ds.Tables[0].Rows.Count != 0)
                 {
                     LoginMessage[0] = ds.Tables[0].Rows[0][1].ToString();
@@ -633,11 +632,9 @@ namespace melnonex
                 httpWebReq.ContentType = "multipart/form-data; boundary=---------------------------7da1383ae0206";
                 httpWebReq.Method = "POST";
                 // httpWebReq.ContentLength 取决于转换为二进制后各组成部分的长度之和
-                string username = UserName;
-                string pwd = Pwd;
-                string pno = username + ":" + pwd;
+                string pno = UserName + ":" + Pwd;
                 CredentialCache mycache = new CredentialCache();
-                mycache.Add(new Uri(url), "Basic", new NetworkCredential(username, pwd));
+                mycache.Add(new Uri(url), "Basic", new NetworkCredential(UserName, Pwd));
                 httpWebReq.Credentials = mycache;
                 httpWebReq.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(pno)));
 
@@ -677,7 +674,7 @@ namespace melnonex
                     {
                         requestStream.Write(stat, 0, stat.Length);
 
-                        byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                        byte[] buffer = new byte[Math.Min(4096, (int)fileStream.Length)];
 
                         int bytesRead = 0;
                         while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
@@ -688,11 +685,9 @@ namespace melnonex
                     }
                 }
 
-                using (WebResponse pathReturned = httpWebReq.GetResponse())
+                using (WebResponse response = httpWebReq.GetResponse())
                 {
-                    Stream stream2 = pathReturned.GetResponseStream();
-                    StreamReader reader2 = new StreamReader(stream2);
-                    reader2.ReadToEnd();
+                    new StreamReader(response.GetResponseStream()).ReadToEnd();
                 }
                 return true;
             }
@@ -722,11 +717,9 @@ namespace melnonex
                 httpWebReq.ContentType = "multipart/form-data; boundary=---------------------------7da1383ae0206";
                 httpWebReq.Method = "POST";
                 // httpWebReq.ContentLength 取决于转换为二进制后各组成部分的长度之和
-                string username = UserName;
-                string pwd = Pwd;
-                string pno = username + ":" + pwd;
+                string pno = UserName + ":" + Pwd;
                 CredentialCache mycache = new CredentialCache();
-                mycache.Add(new Uri(url), "Basic", new NetworkCredential(username, pwd));
+                mycache.Add(new Uri(url), "Basic", new NetworkCredential(UserName, Pwd));
                 httpWebReq.Credentials = mycache;
                 httpWebReq.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(pno)));
 
@@ -760,7 +753,7 @@ namespace melnonex
                     {
                         requestStream.Write(stat, 0, stat.Length);
 
-                        byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                        byte[] buffer = new byte[Math.Min(4096, (int)fileStream.Length)];
 
                         int bytesRead = 0;
                         while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
@@ -771,11 +764,9 @@ namespace melnonex
                     }
                 }
 
-                using (WebResponse pathReturned = httpWebReq.GetResponse())
+                using (WebResponse response = httpWebReq.GetResponse())
                 {
-                    Stream stream2 = pathReturned.GetResponseStream();
-                    StreamReader reader2 = new StreamReader(stream2);
-                    reader2.ReadToEnd();
+                    new StreamReader(response.GetResponseStream()).ReadToEnd();
                 }
                 return true;
             }
