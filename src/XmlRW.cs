@@ -211,7 +211,7 @@ namespace melnonex
 					XmlNodeList nodeList = doc.SelectNodes("//User");
 					if(nodeList!=null)
 					{
-						bool bo=true;
+						bool notFound=true;
 						foreach(XmlNode mynode in nodeList)
 						{
 							// Matching needs the same user name, so a changed user name never
@@ -224,14 +224,14 @@ namespace melnonex
 								mynode.SelectSingleNode("TuserName").InnerText=UserName;
 								mynode.SelectSingleNode("Tpwd").InnerText=UserPassword;
 
-								bo=false;
+								notFound=false;
 								break;
 							}
 							 
 						}
-						// bo stays true when no node matched, so the entry is appended rather than
+						// notFound stays true when no node matched, so the entry is appended rather than
 						// lost.
-						if(bo)
+						if(notFound)
 						{
 							XmlElement el;
 							XmlText text;
@@ -319,7 +319,7 @@ namespace melnonex
 					XmlNodeList nodeList = doc.SelectNodes("//User");
 					if(nodeList!=null)
 					{
-						bool bo=true;
+						bool notFound=true;
 						foreach(XmlNode mynode in nodeList)
 						{
 							// Matching is by user name alone, so the first entry with that name
@@ -329,12 +329,12 @@ namespace melnonex
 
 								mynode.SelectSingleNode("TuserName").InnerText=UserName;
 								mynode.SelectSingleNode("Tpwd").InnerText=UserPassword;
-								bo=false;
+								notFound=false;
 								break;
 							}
 							 
 						}
-						if(bo)
+						if(notFound)
 						{
 							XmlElement el;
 							XmlText text;
@@ -376,8 +376,8 @@ namespace melnonex
 		/// </summary>
 		/// <param name="FileName">路径和文件名称。</param>
 		/// <param name="TsiteName">网站名称。</param>
-		/// <param name="TuserInfo">用户名。</param>
-		public string[] ReadXml(string FileName,string TsiteName,string TuserInfo)
+		/// <param name="TuserName">用户名。</param>
+		public string[] ReadXml(string FileName,string TsiteName,string TuserName)
 		{
 			XmlDocument doc = new XmlDocument();
 			// Unlike the other methods there is no try, so a missing file or a root other than
@@ -393,7 +393,7 @@ namespace melnonex
 					foreach(XmlNode mynode in nodeList)
 					{
 						
-						if((mynode.SelectSingleNode("TsiteName").InnerText==TsiteName)&&(mynode.SelectSingleNode("TuserName").InnerText==TuserInfo))
+						if((mynode.SelectSingleNode("TsiteName").InnerText==TsiteName)&&(mynode.SelectSingleNode("TuserName").InnerText==TuserName))
 						{
 							// No break here, so if several entries match, the last one wins.
 							strMessage[0]=mynode.SelectSingleNode("TuserName").InnerText;
@@ -435,11 +435,11 @@ namespace melnonex
 				doc.AppendChild(root);
  
 				//创建文件地址
-				string FileName=AppDomain.CurrentDomain.BaseDirectory; 
+				string path=AppDomain.CurrentDomain.BaseDirectory; 
 				 
 				
 				//将新建的XML文件保存到程序的当前目录中   
-				doc.Save(FileName+ @"\TuserInfo.xml");
+				doc.Save(path+ @"\TuserInfo.xml");
 				return true;
 			}
 			catch
@@ -467,11 +467,11 @@ namespace melnonex
 				doc.AppendChild(root);
  
 				//创建文件地址
-				string FileName=AppDomain.CurrentDomain.BaseDirectory; 
+				string path=AppDomain.CurrentDomain.BaseDirectory; 
 				 
 				
 				//将新建的XML文件保存到程序的当前目录中   
-				doc.Save(FileName+ @"\UserInfo.xml");
+				doc.Save(path+ @"\UserInfo.xml");
 				return true;
 			}
 			catch
