@@ -31,9 +31,7 @@ namespace melnonex
 			// The remainder is 0 to 9998, without leading zeros, so the code has one to four
 			// digits.
 			int value=(int)(BitConverter.ToUInt32(buf,0)%9999);
-			System.Text.StringBuilder sb=new StringBuilder();
-			sb.Append(value.ToString());
-			return sb.ToString();
+			return value.ToString();
 		}
 
 	}
